@@ -1,0 +1,25 @@
+namespace Whois_Extractor_v2._8
+{
+    /// <summary>
+    /// Values passed as the show-state argument of native window calls; the aliases share a value,
+    /// e.g. SW_MAX equals SW_FORCEMINIMIZE at 11.
+    /// </summary>
+    public enum ShowCommands : int
+    {
+        SW_HIDE = 0,
+        SW_SHOWNORMAL = 1,
+        SW_NORMAL = 1,
+        SW_SHOWMINIMIZED = 2,
+        SW_SHOWMAXIMIZED = 3,
+        SW_MAXIMIZE = 3,
+        SW_SHOWNOACTIVATE = 4,
+        SW_SHOW = 5,
+        SW_MINIMIZE = 6,
+        SW_SHOWMINNOACTIVE = 7,
+        SW_SHOWNA = 8,
+        SW_RESTORE = 9,
+        SW_SHOWDEFAULT = 10,
+        SW_FORCEMINIMIZE = 11,
+        SW_MAX = 11
+    }
+}
