@@ -82,7 +82,7 @@ namespace HD_SerialNumber
         public short wBytesPerSector;
         public short wSectorsPerTrack;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3)]
         public short[] wVendorUnique;
 
         /// <summary>

@@ -610,6 +610,19 @@ namespace Whois_Extractor_v2._8
             }
         }
 
+        /// <summary>
+        /// Writes one value into both licence copies that Check_Registry keeps.
+        /// </summary>
+        internal static void SetLicenceValue(string name, string value)
+        {
+            RegistryKey rg = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\extwhois2.8", true);
+            RegistryKey rg1 = Registry.CurrentUser.OpenSubKey("Software\\extwhois2.8", true);
+            rg.SetValue(name, value);
+            rg1.SetValue(name, value);
+            rg.Close();
+            rg1.Close();
+        }
+
         internal static string GenCode()
         {
             HDSerialNumber objHD = new HDSerialNumber();
