@@ -217,6 +217,7 @@ namespace Whois_Extractor_v2._8
             this.SaveDomainMenuItem.Name = "SaveDomainMenuItem";
             this.SaveDomainMenuItem.Size = new System.Drawing.Size(172, 22);
             this.SaveDomainMenuItem.Text = "Save Domains Info";
+            this.SaveDomainMenuItem.Click += new System.EventHandler(this.toolbutton_save_Click);
             // 
             // quitMenuItem
             // 

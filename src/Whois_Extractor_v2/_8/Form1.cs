@@ -561,6 +561,8 @@ namespace Whois_Extractor_v2._8
                     break;
                 }
             }
+            if (i == Status.Length)
+                return "";
             while (start_index >= 0)
             {
                 while (Page.Substring(start_index, 1) != "<" && Convert.ToChar(Page.Substring(start_index, 1)) != '\n')
