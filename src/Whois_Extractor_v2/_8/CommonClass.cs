@@ -611,6 +611,25 @@ namespace Whois_Extractor_v2._8
         }
 
         /// <summary>
+        /// Opens a file or web address with the system, as the Windows shell does ("www." names a
+        /// web site there). Mono 6.8's shell start fails for anything but a program (mono/mono
+        /// issue 17204), so on Linux xdg-open is started directly.
+        /// </summary>
+        internal static void ShellOpen(string target)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start(target);
+                return;
+            }
+            if (target.StartsWith("www."))
+            {
+                target = "http://" + target;
+            }
+            System.Diagnostics.Process.Start("xdg-open", "\"" + target + "\"");
+        }
+
+        /// <summary>
         /// Writes one value into both licence copies that Check_Registry keeps.
         /// </summary>
         internal static void SetLicenceValue(string name, string value)

@@ -1022,7 +1022,7 @@ namespace Whois_Extractor_v2._8
         private void toolStripMenuItem3_Click(object sender, EventArgs e)
         {
             try
-            { System.Diagnostics.Process.Start("www.vendor.example"); }
+            { CommonClass.ShellOpen("www.vendor.example"); }
             catch
             { MessageBox.Show(" Internet Access Denied! \n\n Note: please restart application and allow for internet access.", "Access denied", MessageBoxButtons.OK, MessageBoxIcon.Information); }
 
@@ -1159,7 +1159,7 @@ namespace Whois_Extractor_v2._8
 
         private void contentsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("WhoisExtractorv28.chm");
+            CommonClass.ShellOpen("WhoisExtractorv28.chm");
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
@@ -1203,7 +1203,7 @@ namespace Whois_Extractor_v2._8
         {
             if (listView1.Items.Count > 0)
             {
-                Process.Start("http://www." + listView1.SelectedItems[0].Name);
+                CommonClass.ShellOpen("http://www." + listView1.SelectedItems[0].Name);
             }
         }
 
