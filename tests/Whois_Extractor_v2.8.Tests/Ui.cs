@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -23,28 +24,54 @@ namespace Whois_Extractor_v2._8.Tests
         internal const string MachineKey = "Software\\Microsoft\\extwhois2.8";
         internal const string UserKey = "Software\\extwhois2.8";
 
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        /// <summary>
+        /// Runs body on the one UI thread of the test process (Mono's WinForms posts completions to
+        /// the thread that first made a window), and rethrows what it throws.
+        /// </summary>
         internal static void Run(Action body)
         {
-            Exception failure = null;
-            Thread thread = new Thread(() =>
+            lock (work)
             {
-                try
+                if (uiThread == null)
                 {
-                    body();
+                    uiThread = new Thread(() =>
+                    {
+                        foreach (Action action in work.GetConsumingEnumerable())
+                        {
+                            action();
+                        }
+                    });
+                    uiThread.IsBackground = true;
+                    uiThread.SetApartmentState(ApartmentState.STA);
+                    uiThread.Start();
                 }
-                catch (Exception ex)
+            }
+            Exception failure = null;
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                work.Add(() =>
                 {
-                    failure = ex;
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+                    try
+                    {
+                        body();
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                    }
+                    done.Set();
+                });
+                done.WaitOne();
+            }
             if (failure != null)
             {
                 throw new Exception(failure.Message, failure);
             }
         }
+
+        private static Thread uiThread;
 
         internal static object Call(object target, string method, params object[] args)
         {
