@@ -100,23 +100,30 @@ namespace Whois_Extractor_v2._8.Tests
         public void StoppedServer_GivesConnectionFailed()
         {
             IWebProxy server = WebRequest.DefaultWebProxy;
+            IWebProxy stopped = new WebProxy("127.0.0.1", Ui.FreePort());
             Ui.Run(() =>
             {
                 Form1 main = Ui.MainWindow("example.com");
                 using (Modals modals = new Modals())
                 {
-                    Ui.Click(main, "LiveUpdatetoolButton_Click");
-                    WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", Ui.FreePort());
                     try
                     {
+                        // With no lists stored yet, Start's own update fails and nothing is looked up.
+                        WebRequest.DefaultWebProxy = stopped;
                         Ui.Click(main, "SearchtoolButton_Click");
+                        Assert.Equal("", Ui.Cell(main, 0, 2));
                         Ui.Call(main, "LiveupdateMenuItem_Click", null, EventArgs.Empty);
+
+                        WebRequest.DefaultWebProxy = server;
+                        Ui.Click(main, "LiveUpdatetoolButton_Click");
+                        WebRequest.DefaultWebProxy = stopped;
+                        Ui.Click(main, "SearchtoolButton_Click");
                     }
                     finally
                     {
                         WebRequest.DefaultWebProxy = server;
                     }
-                    Assert.Equal("Connection Failed: Connection could not established,\n  please check your internet connection !", modals.Seen.Last());
+                    Assert.Equal("Connection Failed: Connection could not established,\n  please check your internet connection !", modals.Seen.First());
                 }
                 Assert.Equal("Connection Failed", Ui.Cell(main, 0, 2));
                 Assert.Equal("", Ui.Cell(main, 0, 12));

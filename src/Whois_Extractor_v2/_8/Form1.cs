@@ -58,9 +58,8 @@ namespace Whois_Extractor_v2._8
                     openkey.Close();
                     openkey2.Close();
                 }
-                else
+                else if (UpdateWhoIs() == 1)
                 {
-                    UpdateWhoIs();
                     valarray = GetWhoisRegistryValue(key);
                 }
             }
