@@ -84,8 +84,8 @@ namespace Whois_Extractor_v2._8.Tests
             CommonClass.Check_Registry();
             Assert.Equal(new[] { "FEDCBA9876543210", "Expired", "0" }, new[] { Ui.Machine("MID"), Ui.Machine("RGT"), Ui.User("TID") });
 
-            Ui.SetBoth("RGT", "Lifetime");
-            Ui.SetBoth("TID", "15");
+            CommonClass.SetLicenceValue("RGT", "Lifetime");
+            CommonClass.SetLicenceValue("TID", "15");
             CommonClass.Check_Registry();
             Assert.Equal(new[] { "Expired", "Expired", "0" }, new[] { Ui.Machine("RGT"), Ui.User("RGT"), Ui.Machine("TID") });
         }
@@ -95,8 +95,8 @@ namespace Whois_Extractor_v2._8.Tests
         {
             CommonClass.CustomerID = CommonClass.GetCustomerID();
             CommonClass.Check_Registry();
-            Ui.SetBoth("RGT", "Registerextwhois28");
-            Ui.SetBoth("KID", "ABCDE-00000-FGHIJ-11111");
+            CommonClass.SetLicenceValue("RGT", "Registerextwhois28");
+            CommonClass.SetLicenceValue("KID", "ABCDE-00000-FGHIJ-11111");
 
             Assert.False(CommonClass.RegistrationValidation());
             Assert.Equal(new[] { "Expired", "Expired", "NULL", "0" }, new[] { Ui.Machine("RGT"), Ui.User("RGT"), Ui.Machine("KID"), Ui.User("TID") });
@@ -107,7 +107,7 @@ namespace Whois_Extractor_v2._8.Tests
         {
             CommonClass.CustomerID = CommonClass.GetCustomerID();
             CommonClass.Check_Registry();
-            Ui.SetBoth("TID", "2");
+            CommonClass.SetLicenceValue("TID", "2");
             Ui.Run(() =>
             {
                 RegisForm1 screen = new RegisForm1();

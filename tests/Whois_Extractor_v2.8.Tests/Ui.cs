@@ -118,12 +118,6 @@ namespace Whois_Extractor_v2._8.Tests
             return Convert.ToString(Registry.CurrentUser.OpenSubKey(UserKey).GetValue(name));
         }
 
-        internal static void SetBoth(string name, string value)
-        {
-            Registry.LocalMachine.CreateSubKey(MachineKey).SetValue(name, value);
-            Registry.CurrentUser.CreateSubKey(UserKey).SetValue(name, value);
-        }
-
         /// <summary>A fresh main window, shown, unregistered, with the given domains typed in.</summary>
         internal static Form1 MainWindow(params string[] domains)
         {
