@@ -199,22 +199,27 @@ namespace Whois_Extractor_v2._8.Tests
         [Fact]
         public void SaveToCsv_WritesColumnsOneOnwardAndReportsWhatCannotBeSaved()
         {
-            string file = Path.Combine(Path.GetTempPath(), "whois-save-" + Guid.NewGuid().ToString("N") + ".csv");
-            ListView list = new ListView();
-            list.Columns.Add("S. No.");
-            list.Columns.Add("Domain Name");
-            list.Columns.Add("Execute Status");
-            Assert.Equal("There are no data to save to a given path!", CommonClass.SaveToCSV(list, file));
+            // Controls are made on the UI thread only: the first one made fixes the thread that
+            // Mono's WinForms posts background completions to.
+            Ui.Run(() =>
+            {
+                string file = Path.Combine(Path.GetTempPath(), "whois-save-" + Guid.NewGuid().ToString("N") + ".csv");
+                ListView list = new ListView();
+                list.Columns.Add("S. No.");
+                list.Columns.Add("Domain Name");
+                list.Columns.Add("Execute Status");
+                Assert.Equal("There are no data to save to a given path!", CommonClass.SaveToCSV(list, file));
 
-            list.Items.Add(new ListViewItem(new[] { "1", "example.com", "Success" }));
-            list.Items.Add(new ListViewItem(new[] { "2", "example.org", "Connection Failed" }));
-            Assert.Equal("Data has been successfully saved!", CommonClass.SaveToCSV(list, file));
-            Assert.Equal(new[] { "example.com,Success", "example.org,Connection Failed" }, File.ReadAllLines(file));
-            File.Delete(file);
+                list.Items.Add(new ListViewItem(new[] { "1", "example.com", "Success" }));
+                list.Items.Add(new ListViewItem(new[] { "2", "example.org", "Connection Failed" }));
+                Assert.Equal("Data has been successfully saved!", CommonClass.SaveToCSV(list, file));
+                Assert.Equal(new[] { "example.com,Success", "example.org,Connection Failed" }, File.ReadAllLines(file));
+                File.Delete(file);
 
-            list.Columns.RemoveAt(2);
-            list.Columns.RemoveAt(1);
-            Assert.Equal("Some error found in saving data !", CommonClass.SaveToCSV(list, file));
+                list.Columns.RemoveAt(2);
+                list.Columns.RemoveAt(1);
+                Assert.Equal("Some error found in saving data !", CommonClass.SaveToCSV(list, file));
+            });
         }
     }
 }
