@@ -15,6 +15,7 @@ namespace Whois_Extractor_v2._8.Tests
 
         [Theory]
         [InlineData("http://www.Example.com/page?x=1", "example.com")]
+        [InlineData("https://www.Secure-Shop.com/cart?id=7", "secure-shop.com")]
         [InlineData("..example.com<b>bold</b>", "example.com")]
         [InlineData("mail..example.com", "mail.example.com")]
         [InlineData("example.com, more text", "example.com")]

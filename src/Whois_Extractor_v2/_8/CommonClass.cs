@@ -38,6 +38,11 @@ namespace Whois_Extractor_v2._8
                 URL = URL.ToLower().Replace("http://", "");
             }
 
+            if (URL.ToLower().IndexOf("https://") >= 0)
+            {
+                URL = URL.ToLower().Replace("https://", "");
+            }
+
             if (URL.ToLower().IndexOf("www.") >= 0)
             {
                 URL = URL.ToLower().Replace("www.", "");
