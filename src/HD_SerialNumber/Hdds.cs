@@ -95,7 +95,7 @@ namespace HD_SerialNumber
         public short wBufferSize;
         public short wECCSize;
 
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 7)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 8)]
         public byte[] sFirmwareRev;
 
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 40)]

@@ -213,8 +213,9 @@ namespace Whois_Extractor_v2._8.Tests
 
                 list.Items.Add(new ListViewItem(new[] { "1", "example.com", "Success" }));
                 list.Items.Add(new ListViewItem(new[] { "2", "example.org", "Connection Failed" }));
+                list.Items.Add(new ListViewItem(new[] { "3", "example.net", "Wed, 6 Nov 2030 \"UTC\"" }));
                 Assert.Equal("Data has been successfully saved!", CommonClass.SaveToCSV(list, file));
-                Assert.Equal(new[] { "example.com,Success", "example.org,Connection Failed" }, File.ReadAllLines(file));
+                Assert.Equal(new[] { "example.com,Success", "example.org,Connection Failed", "example.net,\"Wed, 6 Nov 2030 \"\"UTC\"\"\"" }, File.ReadAllLines(file));
                 File.Delete(file);
 
                 list.Columns.RemoveAt(2);

@@ -55,6 +55,8 @@ namespace Whois_Extractor_v2._8.Tests
             Assert.Matches("^[0-9A-F]{16}$", id);
             Assert.Equal(24, CommonClass.CombinedCID_PC(id, "WIE28").Length);
             Assert.Equal(id, CommonClass.GetCustomerID());
+            // The model number is ATA IDENTIFY words 27-46, after the 8-byte firmware revision.
+            Assert.Equal(54, System.Runtime.InteropServices.Marshal.OffsetOf(typeof(HD_SerialNumber.IDSECTOR), "sModelNumber").ToInt32());
         }
 
         [Fact]

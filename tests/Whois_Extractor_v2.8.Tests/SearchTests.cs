@@ -1,7 +1,10 @@
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -58,9 +61,14 @@ namespace Whois_Extractor_v2._8.Tests
                 Ui.List(main).Items[0].SubItems[4].Text = "kept";
                 main.textBox1.Text = "example.org";
                 Ui.Click(main, "Adddomainbutton_Click");
+                main.textBox1.Text = "example.biz";
+                Ui.Click(main, "Adddomainbutton_Click");
                 Ui.Click(main, "SearchtoolButton_Click");
                 Assert.Equal("kept", Ui.Cell(main, 0, 4));
                 Assert.Equal(new[] { "Success", "ok", "2026-02-10", "Sample Trust" }, new[] { 2, 3, 4, 7 }.Select(column => Ui.Cell(main, 2, column)));
+                // Its registrant block ends the page, with no blank line after it.
+                Assert.Equal(new[] { "Success", "ok", "2001-11-07", "Plain Names" }, new[] { 2, 3, 5, 7 }.Select(column => Ui.Cell(main, 3, column)));
+                Assert.Matches("^9 Market Street +Dover$", Ui.Cell(main, 3, 8));
                 main.Dispose();
             });
         }
@@ -94,6 +102,78 @@ namespace Whois_Extractor_v2._8.Tests
                 Assert.False(CommonClass.Stopped);
                 main.Dispose();
             });
+        }
+
+        [Fact]
+        public void Stop_DuringAStalledDownloadLetsTheNextStartRun()
+        {
+            IWebProxy server = WebRequest.DefaultWebProxy;
+            TcpListener stalled = new TcpListener(IPAddress.Loopback, 0);
+            stalled.Start();
+            // Holds the first request for a second, then drops it.
+            stalled.BeginAcceptTcpClient(accepted =>
+            {
+                TcpClient client = stalled.EndAcceptTcpClient(accepted);
+                Thread.Sleep(1000);
+                client.Close();
+            }, null);
+            Ui.Run(() =>
+            {
+                Form1 main = Ui.MainWindow("example.com");
+                using (new Modals(Modals.Reply(DialogResult.OK), Modals.Reply(DialogResult.Yes)))
+                {
+                    Ui.Click(main, "LiveUpdatetoolButton_Click");
+                    ToolStripStatusLabel current = Ui.Get<ToolStripStatusLabel>(main, "DomainExeLabel");
+                    EventHandler stop = null;
+                    stop = delegate
+                    {
+                        current.TextChanged -= stop;
+                        main.BeginInvoke((MethodInvoker)delegate { Ui.Click(main, "StoptoolButton_Click"); });
+                    };
+                    current.TextChanged += stop;
+                    try
+                    {
+                        WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)stalled.LocalEndpoint).Port);
+                        Ui.Click(main, "SearchtoolButton_Click");
+                    }
+                    finally
+                    {
+                        WebRequest.DefaultWebProxy = server;
+                    }
+                    Assert.Equal("", Ui.Cell(main, 0, 2));
+                    Ui.Click(main, "SearchtoolButton_Click");
+                }
+                Assert.Equal("Success", Ui.Cell(main, 0, 2));
+                main.Dispose();
+            });
+            stalled.Stop();
+        }
+
+        [Fact]
+        public void LiveUpdate_ReportsListsThatCannotBeStored()
+        {
+            // A file where Mono keeps the lists' key stands for a registry that this user may not write.
+            string blocked = "/etc/mono/registry/LocalMachine/software/whoisvalues";
+            File.WriteAllText(blocked, "");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Form1 main = Ui.MainWindow("example.com");
+                    using (Modals modals = new Modals())
+                    {
+                        Ui.Click(main, "LiveUpdatetoolButton_Click");
+                        Assert.StartsWith("Not updated: ", modals.Seen.Single());
+                        Ui.Click(main, "SearchtoolButton_Click");
+                    }
+                    Assert.Equal("", Ui.Cell(main, 0, 2));
+                    main.Dispose();
+                });
+            }
+            finally
+            {
+                File.Delete(blocked);
+            }
         }
 
         [Fact]

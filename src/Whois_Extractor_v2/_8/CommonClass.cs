@@ -463,7 +463,8 @@ namespace Whois_Extractor_v2._8
         }
 
         /// <summary>
-        /// Writes one comma-joined line per item from columns 1 onward, with no header row.
+        /// Writes one comma-joined line per item from columns 1 onward, with no header row; a value
+        /// holding a comma, a quote or a line break is quoted.
         /// </summary>
         internal static string SaveToCSV(ListView lvw, string Path)
         {
@@ -477,7 +478,10 @@ namespace Whois_Extractor_v2._8
                     {
                         for (int j = 1; j < lvw.Columns.Count; j++)
                         {
-                            sbLineData.Append(lvw.Items[i].SubItems[j].Text + ",");
+                            string text = lvw.Items[i].SubItems[j].Text;
+                            if (text.IndexOfAny(new char[] { ',', '"', '\n' }) >= 0)
+                                text = "\"" + text.Replace("\"", "\"\"") + "\"";
+                            sbLineData.Append(text + ",");
                         }
                         // Drops the trailing comma. With a single column the line is empty, so
                         // Remove(-1, 1) throws and the catch returns the error message.

@@ -235,8 +235,7 @@ namespace Whois_Extractor_v2._8
 
         void ImportCSVFiles()
         {
-            openFileDialog1.ShowDialog();
-            if (openFileDialog1.FileNames.Length > 0)
+            if (openFileDialog1.ShowDialog() == DialogResult.OK && openFileDialog1.FileNames.Length > 0)
             {
                 foreach (String filenames in openFileDialog1.FileNames)
                 {
@@ -394,6 +393,10 @@ namespace Whois_Extractor_v2._8
                             break;
                         }
                     }
+                    while (backgroundWorker1.IsBusy)
+                    {
+                        Application.DoEvents();
+                    }
                     timer2.Enabled = false;
                     StatusProgressBar.Value = 0;
                     DomainExeLabel.Text = "";
@@ -425,7 +428,7 @@ namespace Whois_Extractor_v2._8
             }
             if (start_index >= 0)
             {
-                while (Page.Substring(start_index, 1) != "<" && Convert.ToChar(Page.Substring(start_index, 1)) != '\n')
+                while (start_index < Page.Length && Page.Substring(start_index, 1) != "<" && Convert.ToChar(Page.Substring(start_index, 1)) != '\n')
                 {
                     ExpDate += Page.Substring(start_index, 1);
                     start_index++;
@@ -453,7 +456,7 @@ namespace Whois_Extractor_v2._8
             }
             if (start_index >= 0)
             {
-                while (Page.Substring(start_index, 1) != "<" && Convert.ToChar(Page.Substring(start_index, 1)) != '\n')
+                while (start_index < Page.Length && Page.Substring(start_index, 1) != "<" && Convert.ToChar(Page.Substring(start_index, 1)) != '\n')
                 {
                     CreDate += Page.Substring(start_index, 1);
                     start_index++;
@@ -480,7 +483,7 @@ namespace Whois_Extractor_v2._8
             }
             if (start_index >= 0)
             {
-                while (Page.Substring(start_index, 1) != "<" && Convert.ToChar(Page.Substring(start_index, 1)) != '\n')
+                while (start_index < Page.Length && Page.Substring(start_index, 1) != "<" && Convert.ToChar(Page.Substring(start_index, 1)) != '\n')
                 {
                     UDate += Page.Substring(start_index, 1);
                     start_index++;
@@ -513,7 +516,10 @@ namespace Whois_Extractor_v2._8
             if (start_index >= 0)
             {
                 i = 0;
-                char[] ach1 = Page.ToCharArray(start_index, Page.IndexOf("\n\n", start_index) - start_index);
+                int end_index = Page.IndexOf("\n\n", start_index);
+                if (end_index < 0)
+                    end_index = Page.Length;
+                char[] ach1 = Page.ToCharArray(start_index, end_index - start_index);
                 for (; i < ach1.Length; i++)
                 {
                     if (ach1[i] == '\n')
@@ -564,7 +570,7 @@ namespace Whois_Extractor_v2._8
                 return "";
             while (start_index >= 0)
             {
-                while (Page.Substring(start_index, 1) != "<" && Convert.ToChar(Page.Substring(start_index, 1)) != '\n')
+                while (start_index < Page.Length && Page.Substring(start_index, 1) != "<" && Convert.ToChar(Page.Substring(start_index, 1)) != '\n')
                 {
                     Status1 = Status1.Append(Page.Substring(start_index, 1));
                     start_index++;
@@ -819,13 +825,15 @@ namespace Whois_Extractor_v2._8
                 }
 
                 openkey3.Close();
-                openkey2.Close();
+                if (openkey2 != null)
+                    openkey2.Close();
                 val = null;
 
             }
             catch
             {
-
+                // UpdateWhoIs reports the lists as not stored.
+                throw;
             }
         }
 
