@@ -110,11 +110,11 @@ namespace Whois_Extractor_v2._8.Tests
             IWebProxy server = WebRequest.DefaultWebProxy;
             TcpListener stalled = new TcpListener(IPAddress.Loopback, 0);
             stalled.Start();
-            // Holds the first request for a second, then drops it.
+            // Holds the first request for two seconds, then drops it.
             stalled.BeginAcceptTcpClient(accepted =>
             {
                 TcpClient client = stalled.EndAcceptTcpClient(accepted);
-                Thread.Sleep(1000);
+                Thread.Sleep(2000);
                 client.Close();
             }, null);
             Ui.Run(() =>
