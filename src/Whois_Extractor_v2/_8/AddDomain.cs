@@ -172,8 +172,8 @@ namespace Whois_Extractor_v2._8
 
         private void textBox1_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter, so pressing it in the text box acts like the Add button.
-            if (e.KeyValue == 13)
+            // Pressing Enter in the text box acts like the Add button.
+            if (e.KeyCode == Keys.Enter)
             {
                 AddURLMethod();
             }

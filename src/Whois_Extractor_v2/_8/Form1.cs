@@ -107,7 +107,7 @@ namespace Whois_Extractor_v2._8
 
         private void listView1_MouseUp(object sender, MouseEventArgs e)
         {
-            if (e.Button.ToString() == "Right")
+            if (e.Button == MouseButtons.Right)
             {
                 if (listView1.SelectedItems.Count == 0 && listView1.Items.Count == 0)
                 {
@@ -147,7 +147,7 @@ namespace Whois_Extractor_v2._8
             if (!(CommonClass.IsBusy))
             {
                 CommonClass.IsBusy = true;
-                if (e.KeyValue == 46)
+                if (e.KeyCode == Keys.Delete)
                 {
                     if (MessageBox.Show("Do you want to delete selected items from the list?", "Delete Items", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
@@ -1082,7 +1082,7 @@ namespace Whois_Extractor_v2._8
 
         private void textBox1_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 if (!(CommonClass.IsBusy))
                 {
