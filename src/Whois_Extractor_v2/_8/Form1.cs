@@ -84,20 +84,19 @@ namespace Whois_Extractor_v2._8
     
         private string Download_url(string URL)
         {
-            object object0 = null;
             try
             {
-                URL = this.axInet1.OpenURL(URL, object0).ToString();
+                URL = this.axInet1.OpenURL(URL, null).ToString();
             }
-            catch (NullReferenceException nfex)
+            catch (NullReferenceException)
             {
                 URL = "Connection Failed";
             }
-            catch (TimeoutException te)
+            catch (TimeoutException)
             {
                 URL = "Connection Failed";
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 URL = "Bad Domain";
             }
