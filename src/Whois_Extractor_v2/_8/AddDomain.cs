@@ -28,10 +28,10 @@ namespace Whois_Extractor_v2._8
         /// <summary>
         /// The list view is passed in so rows added here land directly in the caller's list.
         /// </summary>
-        public addDomain(ref ListView lvi)
+        public addDomain(ref ListView lvw)
         {
             InitializeComponent();
-            listview = lvi;
+            listview = lvw;
             textBox1.Focus();
         }
 

@@ -152,9 +152,9 @@ namespace Whois_Extractor_v2._8
                     {
                         if (listView1.SelectedItems.Count > 0)
                         {
-                            foreach (ListViewItem ex in listView1.SelectedItems)
+                            foreach (ListViewItem item in listView1.SelectedItems)
                             {
-                                listView1.Items.Remove(ex);
+                                listView1.Items.Remove(item);
                             }
                         }
                     }
@@ -173,9 +173,9 @@ namespace Whois_Extractor_v2._8
                 if (!(CommonClass.IsBusy))
                 {
                     CommonClass.IsBusy = true;
-                    foreach (ListViewItem ex in listView1.SelectedItems)
+                    foreach (ListViewItem item in listView1.SelectedItems)
                     {
-                        listView1.Items.Remove(ex);
+                        listView1.Items.Remove(item);
                     }
                     CommonClass.IsBusy = false;
                 }
@@ -236,9 +236,9 @@ namespace Whois_Extractor_v2._8
         {
             if (openFileDialog1.ShowDialog() == DialogResult.OK && openFileDialog1.FileNames.Length > 0)
             {
-                foreach (String filenames in openFileDialog1.FileNames)
+                foreach (String filename in openFileDialog1.FileNames)
                 {
-                    FileStream FS = File.Open(filenames, FileMode.Open, FileAccess.Read);
+                    FileStream FS = File.Open(filename, FileMode.Open, FileAccess.Read);
                     StreamReader SysRead = new StreamReader(FS);
                     Regex reg = new Regex("(https?://|www.)([-\\w\\.\\-\\+?]+)+(\\d+)?(/([\\w/_\\.\\-\\+?]*(\\?\\S+)?)?)?");
                     MatchCollection mc = reg.Matches(SysRead.ReadToEnd());
@@ -760,19 +760,19 @@ namespace Whois_Extractor_v2._8
                 {
                     if (listView1.Items.Count > 0)
                     {
-                        foreach (ListViewItem ex in listView1.Items)
+                        foreach (ListViewItem item in listView1.Items)
                         {
-                            ex.SubItems[2].Text = "";
-                            ex.SubItems[3].Text = "";
-                            ex.SubItems[4].Text = "";
-                            ex.SubItems[5].Text = "";
-                            ex.SubItems[6].Text = "";
-                            ex.SubItems[7].Text = "";
-                            ex.SubItems[8].Text = "";
-                            ex.SubItems[9].Text = "";
-                            ex.SubItems[10].Text = "";
-                            ex.SubItems[11].Text = "";
-                            ex.SubItems[12].Text = "";
+                            item.SubItems[2].Text = "";
+                            item.SubItems[3].Text = "";
+                            item.SubItems[4].Text = "";
+                            item.SubItems[5].Text = "";
+                            item.SubItems[6].Text = "";
+                            item.SubItems[7].Text = "";
+                            item.SubItems[8].Text = "";
+                            item.SubItems[9].Text = "";
+                            item.SubItems[10].Text = "";
+                            item.SubItems[11].Text = "";
+                            item.SubItems[12].Text = "";
                         }
                     }
                 }
