@@ -787,43 +787,43 @@ namespace Whois_Extractor_v2._8
         {
             try
             {
-                RegistryKey openkey3 = Registry.LocalMachine;
-                openkey3 = openkey3.OpenSubKey("Software", true);
-                RegistryKey openkey2 = openkey3.OpenSubKey("Whoisvalues");
+                RegistryKey openkey = Registry.LocalMachine;
+                openkey = openkey.OpenSubKey("Software", true);
+                RegistryKey openkey2 = openkey.OpenSubKey("Whoisvalues");
                 if (openkey2 == null)
                 {
-                    openkey3 = openkey3.CreateSubKey("Whoisvalues");
+                    openkey = openkey.CreateSubKey("Whoisvalues");
                 }
                 else
                 {
-                    openkey3 = openkey3.OpenSubKey("Whoisvalues", true);
+                    openkey = openkey.OpenSubKey("Whoisvalues", true);
                 }
-                openkey2 = openkey3.OpenSubKey(key);
+                openkey2 = openkey.OpenSubKey(key);
                 if (openkey2 == null)
                 {
-                    openkey3 = openkey3.CreateSubKey(key);
+                    openkey = openkey.CreateSubKey(key);
                 }
                 else
                 {
-                    openkey3 = openkey3.OpenSubKey(key, true);
+                    openkey = openkey.OpenSubKey(key, true);
                 }
 
-                string[] strValueNames = openkey3.GetValueNames();
+                string[] strValueNames = openkey.GetValueNames();
 
                 foreach (String valueName in strValueNames)
                 {
-                    openkey3.DeleteValue(valueName);
+                    openkey.DeleteValue(valueName);
                 }
                 strValueNames = null;
                 int i = 0;
                 foreach (string vals in val)
                 {
 
-                    openkey3.SetValue(i.ToString(), vals);
+                    openkey.SetValue(i.ToString(), vals);
                     i++;
                 }
 
-                openkey3.Close();
+                openkey.Close();
                 if (openkey2 != null)
                     openkey2.Close();
                 val = null;
