@@ -843,7 +843,7 @@ namespace Whois_Extractor_v2._8
             {
                 string Updatetxt = Download_url("http://www.vendor.example/whoisupdate.txt");
 
-                if (Updatetxt != "Connection Failed" && Updatetxt != "Connection Failed" && Updatetxt != "Bad Domain" && Updatetxt != "")
+                if (Updatetxt != "Connection Failed" && Updatetxt != "Bad Domain" && Updatetxt != "")
                 {
 
                     char[] linesplitter = { '\n' };
@@ -851,12 +851,10 @@ namespace Whois_Extractor_v2._8
                     bool success = false;
                     String[] values = Updatetxt.Split(linesplitter, System.StringSplitOptions.RemoveEmptyEntries);
 
-                    string checker = "";
                     for (; y < values.Length; y++)
                     {
                         List<string> l = new List<string>();
-                        checker = values[y];
-                        switch (checker)
+                        switch (values[y])
                         {
                             case "Key:WhoisServer":
 
