@@ -418,7 +418,7 @@ namespace Whois_Extractor_v2._8
                 if (Page.IndexOf(ExpireDate[i], 0, StringComparison.CurrentCultureIgnoreCase) > 0)
                 {
                     start_index = Page.IndexOf(ExpireDate[i], 0, StringComparison.CurrentCultureIgnoreCase) + ExpireDate[i].Length;
-                    while (Convert.ToChar(Page.Substring(start_index, 1)) == '\n' || Convert.ToChar(Page.Substring(start_index, 1)) == ':')
+                    while (Page[start_index] == '\n' || Page[start_index] == ':')
                     {
                         start_index++;
                     }
@@ -427,7 +427,7 @@ namespace Whois_Extractor_v2._8
             }
             if (start_index >= 0)
             {
-                while (start_index < Page.Length && Page.Substring(start_index, 1) != "<" && Convert.ToChar(Page.Substring(start_index, 1)) != '\n')
+                while (start_index < Page.Length && Page[start_index] != '<' && Page[start_index] != '\n')
                 {
                     ExpDate += Page.Substring(start_index, 1);
                     start_index++;
@@ -446,7 +446,7 @@ namespace Whois_Extractor_v2._8
                 if (Page.IndexOf(CreateDate[i], 0, StringComparison.CurrentCultureIgnoreCase) > 0)
                 {
                     start_index = Page.IndexOf(CreateDate[i], 0, StringComparison.CurrentCultureIgnoreCase) + CreateDate[i].Length;
-                    while (Convert.ToChar(Page.Substring(start_index, 1)) == '\n' || Convert.ToChar(Page.Substring(start_index, 1)) == ':')
+                    while (Page[start_index] == '\n' || Page[start_index] == ':')
                     {
                         start_index++;
                     }
@@ -455,7 +455,7 @@ namespace Whois_Extractor_v2._8
             }
             if (start_index >= 0)
             {
-                while (start_index < Page.Length && Page.Substring(start_index, 1) != "<" && Convert.ToChar(Page.Substring(start_index, 1)) != '\n')
+                while (start_index < Page.Length && Page[start_index] != '<' && Page[start_index] != '\n')
                 {
                     CreDate += Page.Substring(start_index, 1);
                     start_index++;
@@ -473,7 +473,7 @@ namespace Whois_Extractor_v2._8
                 if (Page.IndexOf(LastUpdateDate[i], 0, StringComparison.CurrentCultureIgnoreCase) > 0)
                 {
                     start_index = Page.IndexOf(LastUpdateDate[i], 0, StringComparison.CurrentCultureIgnoreCase) + LastUpdateDate[i].Length;
-                    while (Convert.ToChar(Page.Substring(start_index, 1)) == '\n' || Convert.ToChar(Page.Substring(start_index, 1)) == ':')
+                    while (Page[start_index] == '\n' || Page[start_index] == ':')
                     {
                         start_index++;
                     }
@@ -482,7 +482,7 @@ namespace Whois_Extractor_v2._8
             }
             if (start_index >= 0)
             {
-                while (start_index < Page.Length && Page.Substring(start_index, 1) != "<" && Convert.ToChar(Page.Substring(start_index, 1)) != '\n')
+                while (start_index < Page.Length && Page[start_index] != '<' && Page[start_index] != '\n')
                 {
                     UDate += Page.Substring(start_index, 1);
                     start_index++;
@@ -504,7 +504,7 @@ namespace Whois_Extractor_v2._8
                 if (Page.IndexOf(Admin[i], 0, StringComparison.CurrentCultureIgnoreCase) > 0)
                 {
                     start_index = Page.IndexOf(Admin[i], 0, StringComparison.CurrentCultureIgnoreCase) + Admin[i].Length;
-                    while (Convert.ToChar(Page.Substring(start_index, 1)) == '\n')
+                    while (Page[start_index] == '\n')
                     {
                         start_index++;
                     }
@@ -558,7 +558,7 @@ namespace Whois_Extractor_v2._8
                 if (Page.IndexOf(Status[i], start_index, StringComparison.CurrentCultureIgnoreCase) > 0)
                 {
                     start_index = Page.IndexOf(Status[i], start_index, StringComparison.CurrentCultureIgnoreCase) + Status[i].Length;
-                    while (Convert.ToChar(Page.Substring(start_index, 1)) == '\n')
+                    while (Page[start_index] == '\n')
                     {
                         start_index++;
                     }
@@ -569,14 +569,14 @@ namespace Whois_Extractor_v2._8
                 return "";
             while (start_index >= 0)
             {
-                while (start_index < Page.Length && Page.Substring(start_index, 1) != "<" && Convert.ToChar(Page.Substring(start_index, 1)) != '\n')
+                while (start_index < Page.Length && Page[start_index] != '<' && Page[start_index] != '\n')
                 {
-                    Status1 = Status1.Append(Page.Substring(start_index, 1));
+                    Status1.Append(Page.Substring(start_index, 1));
                     start_index++;
                 }
                 if (Page.IndexOf(Status[i], start_index, StringComparison.CurrentCultureIgnoreCase) > 0)
                 {
-                    Status1 = Status1.Append(" ");
+                    Status1.Append(" ");
                     start_index = Page.IndexOf(Status[i], start_index, StringComparison.CurrentCultureIgnoreCase) + Status[i].Length;
                 }
                 else
