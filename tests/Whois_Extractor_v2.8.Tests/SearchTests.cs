@@ -154,6 +154,7 @@ namespace Whois_Extractor_v2._8.Tests
         {
             // A file where Mono keeps the lists' key stands for a registry that this user may not write.
             string blocked = "/etc/mono/registry/LocalMachine/software/whoisvalues";
+            Directory.CreateDirectory(Path.GetDirectoryName(blocked));
             File.WriteAllText(blocked, "");
             try
             {
