@@ -79,8 +79,8 @@ namespace Whois_Extractor_v2._8
                                     // and number "5".
                                     int recno = listview.Items.Count;
                                     listview.Items.Add(tmpdomainstring, System.Convert.ToString(recno + 1), 0);
-                                    // Thirteen sub-items after the number column keep every row
-                                    // the same width, with the domain first and twelve blank
+                                    // Twelve sub-items after the number column keep every row
+                                    // the same width, with the domain first and eleven blank
                                     // result columns.
                                     listview.Items[recno].SubItems.Add(tmpdomainstring);
                                     listview.Items[recno].SubItems.Add("");
