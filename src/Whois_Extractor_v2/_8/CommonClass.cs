@@ -474,12 +474,13 @@ namespace Whois_Extractor_v2._8
                 {
                     StringBuilder sbFileContent = new StringBuilder();
                     StringBuilder sbLineData = new StringBuilder();
+                    char[] needsQuotes = { ',', '"', '\n' };
                     for (int i = 0; i < lvw.Items.Count; i++)
                     {
                         for (int j = 1; j < lvw.Columns.Count; j++)
                         {
                             string text = lvw.Items[i].SubItems[j].Text;
-                            if (text.IndexOfAny(new char[] { ',', '"', '\n' }) >= 0)
+                            if (text.IndexOfAny(needsQuotes) >= 0)
                                 text = "\"" + text.Replace("\"", "\"\"") + "\"";
                             sbLineData.Append(text + ",");
                         }
